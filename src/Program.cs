@@ -11,7 +11,7 @@ namespace X_Calculator
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-             RunFormMain();
+             CheckProductKey();
         }
         
         public static void RunFormMain()

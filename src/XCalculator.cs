@@ -7,6 +7,422 @@ using Microsoft.Win32;
 namespace X_Calculator
 {
     /// <summary>
+    /// Checks and calculates a formula. The formula is read left to right by one small parser:
+    /// ! first, then ^, then a leading minus, then * / %, then + -. NoSyntaxError only checks it,
+    /// CalculateAll also keeps every step in m_strDetails, one a line.
+    /// </summary>
+    public class XCalculator
+    {
+        public enum ErrorCode { NoError, DivideByZero, SyntaxError, FunctionError };
+
+        public static bool m_bIsDegree = true;                  // angles in degrees, or in radians
+
+        // every built-in name, which a user function can not take
+        public static string[] m_strReserved = { "sqrt", "curt", "ln", "exp", "lg", "log", "sum",
+                                                 "sin", "cos", "tan", "arcsin", "arccos", "arctan",
+                                                 "sinh", "cosh", "tanh", "Pi" };
+
+        public string m_strFormula;                             // the formula given
+        public string m_strErrorSyn;                            // the reason of the last syntax error
+        public string m_strErrorCalc;                           // the reason of the last calculation error
+        public string m_strDetails;                             // the steps of the calculation, one a line
+        public double m_dbResult;                               // the result
+        public ErrorCode m_eResult;                             // whether the calculation went well
+
+        private string m_strExpr;                               // the text being read
+        private int m_iPos;                                     // the place being read in m_strExpr
+        private bool m_bCalc;                                   // calculate, or only check the syntax
+        private Dictionary<string, double> m_dicParams;         // the parameters of the user function being calculated
+        private List<string> m_lsSteps;                         // the steps, in the order computed
+        private FileFunctions m_fFunctions;                     // the user functions, loaded when a name needs them
+        private int m_iDepth;                                   // how deep user functions call each other
+
+        private class CalcException : Exception                 // stops reading at the first error
+        {
+            public ErrorCode m_eCode;
+            public CalcException(ErrorCode eCode, string strMsg) : base(strMsg) { m_eCode = eCode; }
+        }
+
+        // constructor
+        public XCalculator(string strFormula)
+        {
+            m_strFormula = strFormula;
+            m_strErrorSyn = "No Error";
+            m_strErrorCalc = "No Error";
+            m_strDetails = "";
+            m_dbResult = 0;
+            m_eResult = ErrorCode.NoError;
+        }
+
+        public string IgnoreSpaceEnter(string strInput)         // drop spaces and enters
+        {
+            return strInput.Replace(" ", "").Replace("\r", "").Replace("\n", "");
+        }
+
+        public bool NoSyntaxError(string strFormula)
+        {
+            try
+            {
+                Evaluate(strFormula, false);
+                return true;
+            }
+            catch (CalcException exp)
+            {
+                m_strErrorSyn = exp.Message;
+                return false;
+            }
+        }
+
+        public void CalculateAll(string strFormula)
+        {
+            m_eResult = ErrorCode.NoError;
+            try
+            {
+                m_dbResult = Evaluate(strFormula, true);
+            }
+            catch (CalcException exp)
+            {
+                m_eResult = exp.m_eCode;
+                m_strErrorCalc = exp.Message;
+                if (exp.m_eCode == ErrorCode.SyntaxError)
+                    m_strErrorSyn = exp.Message;
+            }
+            m_strDetails = string.Join("\r\n", m_lsSteps.ToArray());
+        }
+
+        private double Evaluate(string strFormula, bool bCalc)
+        {
+            m_bCalc = bCalc;
+            m_lsSteps = new List<string>();
+            m_dicParams = new Dictionary<string, double>();
+            m_iDepth = 0;
+            return ReadFormula(strFormula);
+        }
+
+        private double ReadFormula(string strFormula)           // read one whole formula
+        {
+            int iDepth = 0;                                     // brackets must pair before anything is read
+            foreach (char c in strFormula)
+            {
+                if (c == '(') iDepth++;
+                if (c == ')' && --iDepth < 0)
+                    throw Syntax("A ')' has no matching '('.");
+            }
+            if (iDepth > 0)
+                throw Syntax("Missing " + iDepth.ToString() + " ')'.");
+
+            m_strExpr = strFormula;
+            m_iPos = 0;
+            double dbResult = ReadSum();
+            if (m_iPos < m_strExpr.Length)
+                throw Unexpected();
+            return dbResult;
+        }
+
+        private char Peek()
+        {
+            return m_iPos < m_strExpr.Length ? m_strExpr[m_iPos] : '\0';
+        }
+
+        private CalcException Syntax(string strMsg)
+        {
+            return new CalcException(ErrorCode.SyntaxError, strMsg);
+        }
+
+        private CalcException Unexpected()                      // what stands after a whole operand
+        {
+            char c = Peek();
+            if (c == ',')
+                return Syntax("',' can only separate the parameters of a function.");
+            if (char.IsLetterOrDigit(c) || c == '.' || c == '(')
+                return Syntax("Missing an operator before '" + m_strExpr.Substring(m_iPos) + "'.");
+            return Syntax("Unknown character '" + c + "'.");
+        }
+
+        private double ReadSum()                                // + -
+        {
+            double dbLeft = ReadProduct();
+            while (Peek() == '+' || Peek() == '-')
+            {
+                char cOp = m_strExpr[m_iPos++];
+                dbLeft = Step(dbLeft, cOp, ReadProduct());
+            }
+            return dbLeft;
+        }
+
+        private double ReadProduct()                            // * / %
+        {
+            double dbLeft = ReadMinus();
+            while (Peek() == '*' || Peek() == '/' || Peek() == '%')
+            {
+                char cOp = m_strExpr[m_iPos++];
+                dbLeft = Step(dbLeft, cOp, ReadMinus());
+            }
+            return dbLeft;
+        }
+
+        private double ReadMinus()                              // a leading minus
+        {
+            if (Peek() != '-')
+                return ReadPower();
+            m_iPos++;
+            return -ReadMinus();
+        }
+
+        private double ReadPower()                              // ^, from the right: 2^3^2 = 2^9
+        {
+            double dbBase = ReadFactorial();
+            if (Peek() != '^')
+                return dbBase;
+            m_iPos++;
+            return Step(dbBase, '^', ReadMinus());
+        }
+
+        private double ReadFactorial()                          // !
+        {
+            double dbValue = ReadOperand();
+            while (Peek() == '!')
+            {
+                m_iPos++;
+                double dbResult = Factorial(dbValue);
+                AddStep(ToText(dbValue) + "! = " + ToText(dbResult));
+                dbValue = dbResult;
+            }
+            return dbValue;
+        }
+
+        private double ReadOperand()                            // a number, Pi, a name, or a bracket
+        {
+            char c = Peek();
+            if (char.IsDigit(c) || c == '.')
+                return ReadNumber();
+            if (IsLetter(c))
+                return ReadName();
+            if (c == '(')
+            {
+                m_iPos++;
+                double dbValue = ReadSum();
+                if (Peek() != ')')
+                    throw Unexpected();
+                m_iPos++;
+                return dbValue;
+            }
+
+            char cLeft = m_iPos > 0 ? m_strExpr[m_iPos - 1] : '\0';
+            if (c == '\0')
+                throw Syntax(m_iPos == 0 ? "The formula is empty." : "The formula can not end with '" + cLeft + "'.");
+            if (c == '!')
+                throw Syntax("'!' must follow a number or a ')'.");
+            if ("+*/%^".IndexOf(c) >= 0)
+            {
+                if (m_iPos == 0 || cLeft == '(' || cLeft == ',')
+                    throw Syntax("Operator '" + c + "' is missing the operand on its left.");
+                throw Syntax("Two operators in a row: '" + cLeft + c + "'.");
+            }
+            if (c == ')' || c == ',')
+                throw Syntax("Missing an operand before '" + c + "'.");
+            throw Unexpected();
+        }
+
+        private double ReadNumber()                             // 12, 0.5, 2.0E+8, 5.0E-3
+        {
+            int iStart = m_iPos;
+            while (char.IsDigit(Peek()) || Peek() == '.')
+                m_iPos++;
+            string strMantissa = m_strExpr.Substring(iStart, m_iPos - iStart);
+            bool bOK = strMantissa.Replace(".", "").Length > 0 &&
+                       strMantissa.IndexOf('.') == strMantissa.LastIndexOf('.');
+            if (Peek() == 'E')
+            {
+                m_iPos++;
+                if (Peek() == '+' || Peek() == '-')
+                    m_iPos++;
+                int iDigits = m_iPos;
+                while (char.IsDigit(Peek()))
+                    m_iPos++;
+                bOK = bOK && m_iPos > iDigits;
+            }
+            string strNumber = m_strExpr.Substring(iStart, m_iPos - iStart);
+            if (!bOK)
+                throw Syntax("Malformed number '" + strNumber + "'.");
+            return double.Parse(strNumber, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private double ReadName()                               // Pi, a parameter, or a function
+        {
+            int iStart = m_iPos;
+            while (IsLetter(Peek()))
+                m_iPos++;
+            string strName = m_strExpr.Substring(iStart, m_iPos - iStart);
+
+            if (strName == "Pi")
+                return Math.PI;
+            if (m_dicParams.ContainsKey(strName))
+                return m_dicParams[strName];
+
+            int iUser = -1;                                     // the index of a user function
+            int iNeeded = strName == "log" ? 2 : 1;
+            if (Array.IndexOf(m_strReserved, strName) < 0)
+            {
+                iUser = FindUserFunction(strName);
+                if (iUser < 0)
+                    throw Syntax("Unknown name '" + strName + "'.");
+                iNeeded = m_fFunctions.sEachFunction[iUser].iParameter;
+            }
+            if (Peek() != '(')
+                throw Syntax("Function '" + strName + "' must be followed by '('.");
+            m_iPos++;
+
+            List<double> lsArgs = new List<double>();
+            if (Peek() == ')' && iNeeded == 0)
+                m_iPos++;
+            else
+            {
+                while (true)
+                {
+                    lsArgs.Add(ReadSum());
+                    if (Peek() == ',')
+                    {
+                        m_iPos++;
+                        continue;
+                    }
+                    if (Peek() != ')')
+                        throw Unexpected();
+                    m_iPos++;
+                    break;
+                }
+            }
+            if (lsArgs.Count != iNeeded)
+                throw Syntax("Function '" + strName + "' takes " + iNeeded.ToString() + " parameter(s), not " + lsArgs.Count.ToString() + ".");
+
+            double dbResult = iUser < 0 ? BuiltIn(strName, lsArgs) : UserFunction(iUser, lsArgs);
+            string[] strArgs = lsArgs.ConvertAll(ToText).ToArray();
+            AddStep(strName + "(" + string.Join(",", strArgs) + ") = " + ToText(dbResult));
+            return dbResult;
+        }
+
+        private int FindUserFunction(string strName)            // -1 when there is no such user function
+        {
+            if (m_fFunctions == null)
+            {
+                m_fFunctions = new FileFunctions();
+                // a missing file just means that there are no user functions
+                if (m_fFunctions.HasThisFile(FileFunctions.m_strPath) && FileFunctions.IsFunctionFile(FileFunctions.m_strPath))
+                    m_fFunctions.LoadFile();
+            }
+            for (int i = 0; i < m_fFunctions.iEntries; i++)
+            {
+                if (m_fFunctions.sEachFunction[i].strFName == strName)
+                    return i;
+            }
+            return -1;
+        }
+
+        private double UserFunction(int iUser, List<double> lsArgs)
+        {
+            if (!m_bCalc)                                       // its own formula was checked when it was saved
+                return 1;
+
+            FileFunctions.OneFunction oneFun = m_fFunctions.sEachFunction[iUser];
+            if (m_iDepth >= 100)
+                throw new CalcException(ErrorCode.FunctionError, "Function '" + oneFun.strFName + "' calls itself too deeply.");
+
+            string strExpr = m_strExpr;                         // keep the place in the calling formula
+            int iPos = m_iPos;
+            Dictionary<string, double> dicParams = m_dicParams;
+
+            m_dicParams = new Dictionary<string, double>();
+            string[] strNames = oneFun.strParaNames.Split(',');
+            for (int i = 0; i < lsArgs.Count && i < strNames.Length; i++)
+                m_dicParams[strNames[i].Trim()] = lsArgs[i];
+
+            m_iDepth++;
+            double dbResult = ReadFormula(IgnoreSpaceEnter(oneFun.strFFormula));
+            m_iDepth--;
+
+            m_strExpr = strExpr;
+            m_iPos = iPos;
+            m_dicParams = dicParams;
+            return dbResult;
+        }
+
+        private double BuiltIn(string strName, List<double> lsArgs)
+        {
+            double x = lsArgs[lsArgs.Count - 1];
+            double dbAngle = m_bIsDegree ? x * Math.PI / 180 : x;     // what sin, cos, tan and sinh, cosh, tanh take
+            double dbToAngle = m_bIsDegree ? 180 / Math.PI : 1;       // what arcsin, arccos and arctan give
+            switch (strName)
+            {
+                case "sqrt": return Math.Sqrt(x);
+                case "curt": return x < 0 ? -Math.Pow(-x, 1.0 / 3) : Math.Pow(x, 1.0 / 3);
+                case "ln": return Math.Log(x);
+                case "exp": return Math.Exp(x);
+                case "lg": return Math.Log10(x);
+                case "log": return Math.Log(x) / Math.Log(lsArgs[0]);
+                case "sum":
+                    double n = Math.Abs(Math.Truncate(x));
+                    return Math.Sign(x) * n * (n + 1) / 2;
+                case "sin": return Math.Sin(dbAngle);
+                case "cos": return Math.Cos(dbAngle);
+                case "tan": return Math.Tan(dbAngle);
+                case "arcsin": return Math.Asin(x) * dbToAngle;
+                case "arccos": return Math.Acos(x) * dbToAngle;
+                case "arctan": return Math.Atan(x) * dbToAngle;
+                case "sinh": return Math.Sinh(dbAngle);
+                case "cosh": return Math.Cosh(dbAngle);
+                default: return Math.Tanh(dbAngle);
+            }
+        }
+
+        private double Factorial(double dbValue)                // (9.98)! = 9!, (-9)! = -(9!)
+        {
+            double n = Math.Abs(Math.Truncate(dbValue));
+            double dbResult = 1;
+            for (int i = 2; i <= n && !double.IsInfinity(dbResult); i++)
+                dbResult *= i;
+            return dbValue < 0 ? -dbResult : dbResult;
+        }
+
+        private double Step(double a, char cOp, double b)       // one binary operation, kept as a step
+        {
+            string strStep = ToText(a) + " " + cOp + " " + ToText(b);
+            if ((cOp == '/' || cOp == '%') && b == 0 && m_bCalc)
+            {
+                AddStep(strStep + ": " + (cOp == '/' ? "Division" : "Remainder") + " by zero.");
+                throw new CalcException(ErrorCode.DivideByZero, (cOp == '/' ? "Division" : "Remainder") + " by zero: " + strStep);
+            }
+            double dbResult;
+            switch (cOp)
+            {
+                case '+': dbResult = a + b; break;
+                case '-': dbResult = a - b; break;
+                case '*': dbResult = a * b; break;
+                case '/': dbResult = a / b; break;
+                case '%': dbResult = a % b; break;
+                default: dbResult = Math.Pow(a, b); break;
+            }
+            AddStep(strStep + " = " + ToText(dbResult));
+            return dbResult;
+        }
+
+        private void AddStep(string strStep)
+        {
+            if (m_bCalc)
+                m_lsSteps.Add(strStep);
+        }
+
+        private static bool IsLetter(char c)                    // names are made of A-Z and a-z
+        {
+            return (c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z');
+        }
+
+        private static string ToText(double dbValue)
+        {
+            return dbValue.ToString();
+        }
+    }
+
+    /// <summary>
     /// Keeps the user's functions in a semicolon-separated text file. The layout is a title line,
     /// then "Entries: n", then the column header line, then one record per function as
     /// ID;Name;NumberOfPara;Parameters;Function;Comment. sEachFunction mirrors the records, and
@@ -755,8 +1171,8 @@ namespace X_Calculator
                 bool bFunction = true;
 
                 string strLine = fRead.ReadLine();
-                // An empty line ends the scan, so lines after it are never checked.
-                while (strLine != "")
+                // An empty line or the end of the file ends the scan, so lines after it are never checked.
+                while (!string.IsNullOrEmpty(strLine))
                 {
                     if (strLine == m_strTitle ||
                         strLine == m_strTitle2)
