@@ -63,26 +63,29 @@ namespace X_Calculator
 
         private void bnAdd_Click(object sender, EventArgs e)
         {
-            if (!m_fFunctions.CheckInput(tbID.Text, tbName.Text, tbNuOfPa.Text, tbPaNames.Text, tbFormula.Text, tbComment.Text, false))
-            {
-                ShowError();
-                return;
-            }
-            if (!m_fFunctions.AddNewFunction(m_fFunctions.StringToInt(tbID.Text), tbName.Text, m_fFunctions.StringToInt(tbNuOfPa.Text),
-                                             tbPaNames.Text, tbFormula.Text, tbComment.Text))
-                MessageBox.Show(m_fFunctions.m_strError, Tips.m_strAppTitle);
-            ShowFunctions();
+            SaveFunction(false);
         }
 
         private void bnUpdate_Click(object sender, EventArgs e)
         {
-            if (!m_fFunctions.CheckInput(tbID.Text, tbName.Text, tbNuOfPa.Text, tbPaNames.Text, tbFormula.Text, tbComment.Text, true))
+            SaveFunction(true);
+        }
+
+        /// <summary>
+        /// Checks the fields, then adds them as a new function or updates the function with their ID.
+        /// </summary>
+        public void SaveFunction(bool isUpdate)
+        {
+            if (!m_fFunctions.CheckInput(tbID.Text, tbName.Text, tbNuOfPa.Text, tbPaNames.Text, tbFormula.Text, tbComment.Text, isUpdate))
             {
                 ShowError();
                 return;
             }
-            if (!m_fFunctions.UpdateFunction(m_fFunctions.StringToInt(tbID.Text), tbName.Text, m_fFunctions.StringToInt(tbNuOfPa.Text),
-                                             tbPaNames.Text, tbFormula.Text, tbComment.Text))
+            int iID = m_fFunctions.StringToInt(tbID.Text);
+            int iPara = m_fFunctions.StringToInt(tbNuOfPa.Text);
+            bool bSaved = isUpdate ? m_fFunctions.UpdateFunction(iID, tbName.Text, iPara, tbPaNames.Text, tbFormula.Text, tbComment.Text)
+                                   : m_fFunctions.AddNewFunction(iID, tbName.Text, iPara, tbPaNames.Text, tbFormula.Text, tbComment.Text);
+            if (!bSaved)
                 MessageBox.Show(m_fFunctions.m_strError, Tips.m_strAppTitle);
             ShowFunctions();
         }

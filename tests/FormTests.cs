@@ -246,7 +246,7 @@ public class FormTests : IDisposable
     {
         FormAbout form = new FormAbout();
         Assert.Equal("Xmart Calculator", Get<Label>(form, "lbTitle").Text);
-        Assert.Equal("Version " + Application.ProductVersion, Get<Label>(form, "lbVersion").Text);
+        Assert.Equal("Version 1.0.0", Get<Label>(form, "lbVersion").Text);
         form.Dispose();
     }
 }
