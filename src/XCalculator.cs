@@ -388,8 +388,9 @@ namespace X_Calculator
             string strStep = ToText(a) + " " + cOp + " " + ToText(b);
             if ((cOp == '/' || cOp == '%') && b == 0 && m_bCalc)
             {
-                AddStep(strStep + ": " + (cOp == '/' ? "Division" : "Remainder") + " by zero.");
-                throw new CalcException(ErrorCode.DivideByZero, (cOp == '/' ? "Division" : "Remainder") + " by zero: " + strStep);
+                string strError = (cOp == '/' ? "Division" : "Remainder") + " by zero";
+                AddStep(strStep + ": " + strError + ".");
+                throw new CalcException(ErrorCode.DivideByZero, strError + ": " + strStep);
             }
             double dbResult;
             switch (cOp)
