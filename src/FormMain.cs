@@ -154,7 +154,7 @@ namespace X_Calculator
             try
             {
                 // The ad browser is shown only when a connection is reported. Otherwise it is
-                // blanked and hidden.
+                // blanked and hidden, and the ad picture is shown in its place.
                 if (HasNetwork())
                 {
                     pbAd.Visible = false;
@@ -162,7 +162,7 @@ namespace X_Calculator
                 }
                 else
                 {
-                    pbAd.Visible = false;
+                    pbAd.Visible = true;
                     pbAd.Location = new System.Drawing.Point(wbAd.Location.X, wbAd.Location.Y);
                     wbAd.Navigate("");
                     wbAd.Visible = false;
@@ -191,15 +191,16 @@ namespace X_Calculator
 
         public bool LeftIsNumber(string strText)
         {
-            // On empty text this returns false, so binary operators cannot start a formula. Minus
-            // skips this check so a leading negative sign is still allowed.
+            // Only the text left of the caret counts, where AddExpression inserts. On empty text
+            // this returns false, so binary operators cannot start a formula. Minus skips this
+            // check so a leading negative sign is still allowed.
+            strText = strText.Substring(0, tBoxFormula.SelectionStart);
             if (strText == "")
             {
                 return false;            
             }
-            // Only the last character of the whole text is checked, not the character before the
-            // caret. 'i' catches the end of "Pi", 'E' the constant, and ')' and '!' close a
-            // complete operand.
+            // The character before the caret is checked. 'i' catches the end of "Pi", 'E' the
+            // constant, and ')' and '!' close a complete operand.
             char chRight = strText[strText.Length - 1];
             switch(chRight)
             {
@@ -717,14 +718,14 @@ namespace X_Calculator
                 else
                 {
                     m_bLogSaved = false;
+                    e.Cancel = true;
                 }
             }
             
             // Cancel Closing
             if (dlg == DialogResult.Cancel)
             {
-                // Cancel keeps the form open. Yes and No both let it close, even if the save
-                // failed.
+                // Cancel keeps the form open, as does Yes when the save failed. No lets it close.
                 e.Cancel = true;
             }
         }
@@ -1281,10 +1282,10 @@ namespace X_Calculator
             if (item != null)
             {
                 strDetail = "";
-                // A click counts as on the Result column when X lies past the checkbox and
-                // Expression column widths plus the list's left offset. Anything left of that is
+                // A click counts as on the Result column when X, which is relative to the list,
+                // lies past the checkbox and Expression column widths. Anything left of that is
                 // the Expression column.
-                if (e.X > nWidthExp + Lt)
+                if (e.X > nWidthExp)
                 {
                     strDetail = item.SubItems[2].Text;
                     // This skips "= " to reuse the bare number. For example, "= 12.5" inserts

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;              // for StreamReader;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
 
 namespace X_Calculator
@@ -773,8 +774,8 @@ namespace X_Calculator
 
         /// <summary>
         /// Returns -1 on a format error, which callers cannot tell apart from a real "-1".
-        /// Convert.ToInt16 limits results to -32768..32767. An out-of-range value raises
-        /// OverflowException, which is not caught here. A null string gives 0.
+        /// Convert.ToInt16 limits results to -32768..32767, so an out-of-range value also gives
+        /// -1. A null string gives 0.
         /// </summary>
         public int StringToInt(string strInt)       // convert a string to int, trap the errors in string
         {
@@ -793,6 +794,11 @@ namespace X_Calculator
                 iRtn = -1;
                 m_strError = "Format Error: '" + strInt + "'.\n" + ex.Message;
             }
+            catch (OverflowException ex)
+            {
+                iRtn = -1;
+                m_strError = "Format Error: '" + strInt + "'.\n" + ex.Message;
+            }
             return iRtn;
         }
 
@@ -804,9 +810,10 @@ namespace X_Calculator
 
             if(bFirst)      // this is for check the length of items, set the seek ptr to the first line
             {
-                // Seeking the base stream does not clear the StreamReader's buffered data. The
-                // line read next may therefore still come from the old position.
+                // Seeking the base stream does not clear the StreamReader's buffered data, so
+                // the buffer is discarded too and the line read next comes from the file start.
                 fRead.BaseStream.Seek(0, SeekOrigin.Begin);
+                fRead.DiscardBufferedData();
             }
 
             string line = "";
@@ -1161,9 +1168,10 @@ namespace X_Calculator
         /// </summary>
         public static bool IsFunctionFile(string strFileName)
         {
+            FileStream fStream = null;
             try
             {
-                FileStream fStream = new FileStream(strFileName, System.IO.FileMode.Open, FileAccess.Read);
+                fStream = new FileStream(strFileName, System.IO.FileMode.Open, FileAccess.Read);
 
                 StreamReader fRead = new StreamReader(fStream);
                 bool bTitle = false;
@@ -1225,6 +1233,11 @@ namespace X_Calculator
             {
                 strError = ex.Message;
                 return false;
+            }
+            finally
+            {
+                if (fStream != null)                    // the file is released on every path
+                    fStream.Close();
             }
         }
 
@@ -1382,14 +1395,14 @@ namespace X_Calculator
         }
 
         /// <summary>
-        /// An ID must parse to zero or more and must not be in the buffer. Only the buffered
-        /// entries, up to iEntries, are searched.
+        /// An ID must parse above zero, as BufferAllFunctions keeps only such records, and must
+        /// not be in the buffer. Only the buffered entries, up to iEntries, are searched.
         /// </summary>
         public bool CheckInputID(string strInput)
         {
-            if (StringToInt(strInput) < 0)
+            if (StringToInt(strInput) <= 0)
             {
-                m_strError = "The function ID must be an integer.";
+                m_strError = "The function ID must be a positive integer.";
                 return false;
             }
 
@@ -1534,10 +1547,10 @@ namespace X_Calculator
             }
      
             int l;
-            // Only neighbouring names are compared with each other.
+            // Each name is compared with every name after it.
             for (l = 0; l < strPNames.Length - 1; l++)      // check the same parameter names
             {
-                if (strPNames[l] == strPNames[l + 1])
+                if (Array.IndexOf(strPNames, strPNames[l], l + 1) >= 0)
                 {
                     m_strError = "Parameter name: '" + strPNames[l] + "' has been used.";
                     return false;
@@ -1625,9 +1638,9 @@ namespace X_Calculator
                         return false;
                     }
 
-                    // Replacement is plain text, so a parameter that is a substring of another is
-                    // also replaced inside it. Order matters: with "x,xy", "xy" becomes "1y".
-                    strTemp = strTemp.Replace(strPNames[i], "1");
+                    // Only whole names are replaced, as the calculator reads them: with "x,xy",
+                    // "xy" stays whole, and the x in "exp" is left alone.
+                    strTemp = Regex.Replace(strTemp, "(?<![A-Za-z])" + strPNames[i] + "(?![A-Za-z])", "1");
                 }
 
                 XCalculator ksmart = new XCalculator(strTemp);

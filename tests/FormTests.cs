@@ -165,6 +165,14 @@ public class FormTests : IDisposable
         Assert.Equal(FileFunctions.eSynErLocation.FunctionName, fun.m_eSynErLocation);
         Assert.False(fun.CheckInput("9", "half", "1", "z", "z+", "", false));
         Assert.Equal(FileFunctions.eSynErLocation.FFormula, fun.m_eSynErLocation);
+
+        // the file keeps only IDs above zero, and an Int16 overflow is refused, not thrown
+        Assert.False(fun.CheckInput("0", "half", "1", "z", "z/2", "", false));
+        Assert.Equal(FileFunctions.eSynErLocation.FunctionID, fun.m_eSynErLocation);
+        Assert.False(fun.CheckInput("40000", "half", "1", "z", "z/2", "", false));
+        Assert.Equal(FileFunctions.eSynErLocation.FunctionID, fun.m_eSynErLocation);
+        Assert.False(fun.CheckInput("9", "half", "40000", "z", "z/2", "", false));
+        Assert.Equal(FileFunctions.eSynErLocation.NumberOfPa, fun.m_eSynErLocation);
     }
 
     [Fact]
