@@ -1276,7 +1276,6 @@ namespace X_Calculator
             ListViewItem item = new ListViewItem();
             item = lvLog.GetItemAt(e.X, e.Y);
             int nWidthExp = lvLog.Columns[0].Width + lvLog.Columns[1].Width;
-            int Lt = lvLog.Location.X;
 
             string strDetail;
             if (item != null)
