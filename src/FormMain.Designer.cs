@@ -501,7 +501,7 @@ namespace X_Calculator
             this.bnLog10.TabIndex = 37;
             this.bnLog10.Text = "log10";
             this.bnLog10.UseVisualStyleBackColor = false;
-            this.bnLog10.Click += new System.EventHandler(this.bnLog_Click);
+            this.bnLog10.Click += new System.EventHandler(this.bnLog10_Click);
             this.bnLog10.MouseEnter += new System.EventHandler(this.bnLog10_MouseEnter);
             // 
             // bnLn
@@ -540,7 +540,7 @@ namespace X_Calculator
             this.bnLog2.TabIndex = 42;
             this.bnLog2.Text = "log2";
             this.bnLog2.UseVisualStyleBackColor = false;
-            this.bnLog2.Click += new System.EventHandler(this.bnLg_Click);
+            this.bnLog2.Click += new System.EventHandler(this.bnLog2_Click);
             this.bnLog2.MouseEnter += new System.EventHandler(this.bnLog2_MouseEnter);
             // 
             // bnPi

@@ -432,7 +432,7 @@ namespace X_Calculator
             AddExpression("exp(");
         }
 
-        private void bnLog_Click(object sender, EventArgs e)
+        private void bnLog10_Click(object sender, EventArgs e)
         {
             AddExpression("lg(");
         }
@@ -442,7 +442,7 @@ namespace X_Calculator
             AddExpression("sum(");
         }
 
-        private void bnLg_Click(object sender, EventArgs e)
+        private void bnLog2_Click(object sender, EventArgs e)
         {
             AddExpression("log(2,");
         }
