@@ -67,8 +67,8 @@ namespace X_Calculator
             this.bnLog2 = new System.Windows.Forms.Button();
             this.bnPi = new System.Windows.Forms.Button();
             this.bnExp = new System.Windows.Forms.Button();
-            this.bnBlancketR = new System.Windows.Forms.Button();
-            this.bnBlansketL = new System.Windows.Forms.Button();
+            this.bnBracketR = new System.Windows.Forms.Button();
+            this.bnBracketL = new System.Windows.Forms.Button();
             this.bnE = new System.Windows.Forms.Button();
             this.BnLogSave = new System.Windows.Forms.Button();
             this.bnLogClear = new System.Windows.Forms.Button();
@@ -570,29 +570,29 @@ namespace X_Calculator
             this.bnExp.Click += new System.EventHandler(this.bnExp_Click);
             this.bnExp.MouseEnter += new System.EventHandler(this.bnExp_MouseEnter);
             // 
-            // bnBlancketR
+            // bnBracketR
             // 
-            this.bnBlancketR.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F);
-            this.bnBlancketR.Location = new System.Drawing.Point(238, 100);
-            this.bnBlancketR.Name = "bnBlancketR";
-            this.bnBlancketR.Size = new System.Drawing.Size(47, 38);
-            this.bnBlancketR.TabIndex = 44;
-            this.bnBlancketR.Text = ")";
-            this.bnBlancketR.UseVisualStyleBackColor = true;
-            this.bnBlancketR.Click += new System.EventHandler(this.bnBlancketR_Click);
-            this.bnBlancketR.MouseEnter += new System.EventHandler(this.bnBlancketR_MouseEnter);
+            this.bnBracketR.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F);
+            this.bnBracketR.Location = new System.Drawing.Point(238, 100);
+            this.bnBracketR.Name = "bnBracketR";
+            this.bnBracketR.Size = new System.Drawing.Size(47, 38);
+            this.bnBracketR.TabIndex = 44;
+            this.bnBracketR.Text = ")";
+            this.bnBracketR.UseVisualStyleBackColor = true;
+            this.bnBracketR.Click += new System.EventHandler(this.bnBracketR_Click);
+            this.bnBracketR.MouseEnter += new System.EventHandler(this.bnBracketR_MouseEnter);
             // 
-            // bnBlansketL
+            // bnBracketL
             // 
-            this.bnBlansketL.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F);
-            this.bnBlansketL.Location = new System.Drawing.Point(128, 100);
-            this.bnBlansketL.Name = "bnBlansketL";
-            this.bnBlansketL.Size = new System.Drawing.Size(47, 38);
-            this.bnBlansketL.TabIndex = 45;
-            this.bnBlansketL.Text = "(";
-            this.bnBlansketL.UseVisualStyleBackColor = true;
-            this.bnBlansketL.Click += new System.EventHandler(this.bnBlansketL_Click);
-            this.bnBlansketL.MouseEnter += new System.EventHandler(this.bnBlansketL_MouseEnter);
+            this.bnBracketL.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F);
+            this.bnBracketL.Location = new System.Drawing.Point(128, 100);
+            this.bnBracketL.Name = "bnBracketL";
+            this.bnBracketL.Size = new System.Drawing.Size(47, 38);
+            this.bnBracketL.TabIndex = 45;
+            this.bnBracketL.Text = "(";
+            this.bnBracketL.UseVisualStyleBackColor = true;
+            this.bnBracketL.Click += new System.EventHandler(this.bnBracketL_Click);
+            this.bnBracketL.MouseEnter += new System.EventHandler(this.bnBracketL_MouseEnter);
             // 
             // bnE
             // 
@@ -1147,8 +1147,8 @@ namespace X_Calculator
             this.Controls.Add(this.bnLogClear);
             this.Controls.Add(this.BnLogSave);
             this.Controls.Add(this.bnE);
-            this.Controls.Add(this.bnBlansketL);
-            this.Controls.Add(this.bnBlancketR);
+            this.Controls.Add(this.bnBracketL);
+            this.Controls.Add(this.bnBracketR);
             this.Controls.Add(this.bnSum);
             this.Controls.Add(this.bnLog2);
             this.Controls.Add(this.bnPi);
@@ -1239,8 +1239,8 @@ namespace X_Calculator
         private System.Windows.Forms.Button bnLog2;
         private System.Windows.Forms.Button bnPi;
         private System.Windows.Forms.Button bnExp;
-        private System.Windows.Forms.Button bnBlancketR;
-        private System.Windows.Forms.Button bnBlansketL;
+        private System.Windows.Forms.Button bnBracketR;
+        private System.Windows.Forms.Button bnBracketL;
         private System.Windows.Forms.Button bnE;
         private System.Windows.Forms.Button BnLogSave;
         private System.Windows.Forms.Button bnLogClear;

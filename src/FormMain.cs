@@ -467,12 +467,12 @@ namespace X_Calculator
             AddExpression("Pi");
         }
 
-        private void bnBlansketL_Click(object sender, EventArgs e)
+        private void bnBracketL_Click(object sender, EventArgs e)
         {
             AddExpression("(");
         }
 
-        private void bnBlancketR_Click(object sender, EventArgs e)
+        private void bnBracketR_Click(object sender, EventArgs e)
         {
             // A closing bracket is accepted only after an operand, which by the check above
             // includes another ')'.
@@ -843,7 +843,7 @@ namespace X_Calculator
             ShowTips(Tips.m_strBnB);
         }
 
-        private void bnBlansketL_MouseEnter(object sender, EventArgs e)
+        private void bnBracketL_MouseEnter(object sender, EventArgs e)
         {
             ShowTips(Tips.m_strBnBracketL);
         }
@@ -853,7 +853,7 @@ namespace X_Calculator
             ShowTips(Tips.m_strBnAdd);
         }
 
-        private void bnBlancketR_MouseEnter(object sender, EventArgs e)
+        private void bnBracketR_MouseEnter(object sender, EventArgs e)
         {
             ShowTips(Tips.m_strBnBracketR);
         }

@@ -85,7 +85,7 @@ public class FormTests : IDisposable
         Assert.Equal("Missing 1 ')'.", tbTips.Text);
 
         tBoxFormula.SelectionStart = 2;
-        Call(form, "bnBlancketR_Click");
+        Call(form, "bnBracketR_Click");
         Assert.Equal(Color.LightGreen, tbTips.BackColor);
         Assert.Equal("Syntax OK.", tbTips.Text);
         form.Dispose();
