@@ -655,7 +655,7 @@ namespace X_Calculator
             this.lvLog.TabIndex = 50;
             this.lvLog.UseCompatibleStateImageBehavior = false;
             this.lvLog.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvLog_MouseDoubleClick);
-            this.lvLog.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+            this.lvLog.SelectedIndexChanged += new System.EventHandler(this.lvLog_SelectedIndexChanged);
             this.lvLog.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvLog_MouseDown);
             // 
             // cbFunctions

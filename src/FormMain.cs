@@ -594,7 +594,7 @@ namespace X_Calculator
         {
         }
 
-        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        private void lvLog_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
