@@ -600,10 +600,7 @@ namespace X_Calculator
 
         private void lvLog_MouseDown(object sender, MouseEventArgs e)
         {
-            ListViewItem item = new ListViewItem();
-            item = lvLog.GetItemAt(e.X, e.Y);
-            int width = lvLog.Columns[0].Width;
-            int Lt = lvLog.Location.X;
+            ListViewItem item = lvLog.GetItemAt(e.X, e.Y);
 
             if(item != null) 
             {
@@ -1273,8 +1270,7 @@ namespace X_Calculator
         }
         private void lvLog_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            ListViewItem item = new ListViewItem();
-            item = lvLog.GetItemAt(e.X, e.Y);
+            ListViewItem item = lvLog.GetItemAt(e.X, e.Y);
             int nWidthExp = lvLog.Columns[0].Width + lvLog.Columns[1].Width;
 
             string strDetail;
