@@ -572,12 +572,12 @@ namespace X_Calculator
                     }
 
                     // not found the xFunction.csv as specied, create one, provided the data from Tips
-                    int iRetn = (int) MessageBox.Show(m_strPath + " file not found. Do you wish to create it?", 
+                    DialogResult dlgResult = MessageBox.Show(m_strPath + " file not found. Do you wish to create it?", 
                         Tips.m_strAppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
 
                     // Declining leaves no file and no stream open, so callers must not touch
                     // m_fStream after a false return.
-                    if (iRetn == (int) DialogResult.No)
+                    if (dlgResult == DialogResult.No)
                         return false;
 
                     fWrite = System.IO.File.CreateText(m_strPath);
