@@ -338,10 +338,10 @@ namespace X_Calculator
                 else if (nInSelection > 0 && nInSelection < strForm.Length)
                 {
                     string strAfter = strForm.Substring(nInSelection);
-                    string strBefre = strForm.Remove(nInSelection);
+                    string strBefore = strForm.Remove(nInSelection);
                     // The text is split at the caret, and only the part before it loses its last
                     // character.
-                    tBoxFormula.Text = strBefre.Remove(strBefre.Length - 1) + strAfter;
+                    tBoxFormula.Text = strBefore.Remove(strBefore.Length - 1) + strAfter;
                     tBoxFormula.SelectionStart = nInSelection - 1;
 
                 }
@@ -565,8 +565,8 @@ namespace X_Calculator
             // Save Log
             if (dlg == DialogResult.Yes)
             {
-                FileLog strLog = new FileLog();
-                if (strLog.SaveLog(lvLog, m_alDetails))
+                FileLog fLog = new FileLog();
+                if (fLog.SaveLog(lvLog, m_alDetails))
                 {
                     m_bLogSaved = true;
                 }
@@ -631,8 +631,8 @@ namespace X_Calculator
                 return;
             }
 
-            FileLog strLog = new FileLog();
-            if (strLog.SaveLog(lvLog, m_alDetails))
+            FileLog fLog = new FileLog();
+            if (fLog.SaveLog(lvLog, m_alDetails))
             {
                 // The saved flag is set only when every row was checked. A partial save still
                 // triggers the save prompt on close or delete.
@@ -707,8 +707,8 @@ namespace X_Calculator
                     lvLog.Items[nC].Checked = true;
                 }
 
-                FileLog strLog = new FileLog();
-                if (strLog.SaveLog(lvLog, m_alDetails))
+                FileLog fLog = new FileLog();
+                if (fLog.SaveLog(lvLog, m_alDetails))
                 {
                     m_bLogSaved = true;
                 }

@@ -1643,12 +1643,12 @@ namespace X_Calculator
                     strTemp = Regex.Replace(strTemp, "(?<![A-Za-z])" + strPNames[i] + "(?![A-Za-z])", "1");
                 }
 
-                XCalculator ksmart = new XCalculator(strTemp);
-                strTemp = ksmart.IgnoreSpaceEnter(strTemp);
+                XCalculator cal = new XCalculator(strTemp);
+                strTemp = cal.IgnoreSpaceEnter(strTemp);
 
-                if (!ksmart.NoSyntaxError(strTemp))
+                if (!cal.NoSyntaxError(strTemp))
                 {
-                    m_strError = ksmart.m_strErrorSyn;
+                    m_strError = cal.m_strErrorSyn;
                     return false;
                 }
                 return true;
@@ -1660,14 +1660,14 @@ namespace X_Calculator
                 // caller.
                 try
                 {
-                    XCalculator ksmart = new XCalculator(strFormu);
-                    strFormu = ksmart.IgnoreSpaceEnter(strFormu);
+                    XCalculator cal = new XCalculator(strFormu);
+                    strFormu = cal.IgnoreSpaceEnter(strFormu);
 
-                    if (ksmart.NoSyntaxError(strFormu))
+                    if (cal.NoSyntaxError(strFormu))
                         return true;
                     else 
                     {
-                        m_strError = ksmart.m_strErrorSyn;
+                        m_strError = cal.m_strErrorSyn;
                         return false;
                     }
                 }
