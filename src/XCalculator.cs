@@ -197,7 +197,7 @@ namespace X_Calculator
             char c = Peek();
             if (char.IsDigit(c) || c == '.')
                 return ReadNumber();
-            if (IsLetter(c))
+            if (FileFunctions.IsLetter(c))                      // names are made of A-Z and a-z
                 return ReadName();
             if (c == '(')
             {
@@ -252,7 +252,7 @@ namespace X_Calculator
         private double ReadName()                               // Pi, a parameter, or a function
         {
             int iStart = m_iPos;
-            while (IsLetter(Peek()))
+            while (FileFunctions.IsLetter(Peek()))
                 m_iPos++;
             string strName = m_strExpr.Substring(iStart, m_iPos - iStart);
 
@@ -411,11 +411,6 @@ namespace X_Calculator
         {
             if (m_bCalc)
                 m_lsSteps.Add(strStep);
-        }
-
-        private static bool IsLetter(char c)                    // names are made of A-Z and a-z
-        {
-            return (c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z');
         }
 
         private static string ToText(double dbValue)
@@ -1596,7 +1591,7 @@ namespace X_Calculator
         /// <summary>
         /// Accepts ASCII letters only, so accented letters are rejected.
         /// </summary>
-        public bool IsLetter(char cTemp)
+        public static bool IsLetter(char cTemp)
         {
             if ((cTemp <= 'z' && cTemp >= 'a') || (cTemp <= 'Z' && cTemp >= 'A'))
                 return true;
